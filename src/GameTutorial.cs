@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GameTutorial : MonoBehaviour
+{
+    public bool leanforwarddone;
+
+    public void LeanForward()
+    {
+        leanforwarddone = true;
+    }
+}
