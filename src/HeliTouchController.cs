@@ -91,7 +91,7 @@ public class HeliTouchController : MonoBehaviour
             leanright = false;
 
         }
-        if(vertical == 0 || horizontal == 0)
+        if(vertical == 0 && horizontal == 0)
         {
             forward = false;
             backward = false;
