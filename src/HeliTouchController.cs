@@ -91,10 +91,13 @@ public class HeliTouchController : MonoBehaviour
             leanright = false;
 
         }
-        if(vertical == 0 && horizontal == 0)
+        if(vertical == 0)
         {
             forward = false;
             backward = false;
+        }
+        if(horizontal == 0)
+        {
             leanright = false;
             leanleft = false;
         }

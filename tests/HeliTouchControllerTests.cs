@@ -23,9 +23,9 @@ public class HeliTouchControllerTests
             "0,0: constraints=FreezeAll tutorial=False",
             "1.5,1.2: constraints=FreezeAll tutorial=False",
             "0,1: forward constraints=FreezeAll tutorial=False",
-            "0,0: constraints=FreezeAll tutorial=False",
-            "0.8,0: leanright constraints=FreezeAll tutorial=False"
-        }, Run("2", "0.8,0.3", "-1,-0.7", "0,0", "1.5,1.2", "0,1", "0,0", "0.8,0"));
+            "0.8,0: leanright constraints=FreezeAll tutorial=False",
+            "0,-1: backward constraints=FreezeAll tutorial=False"
+        }, Run("2", "0.8,0.3", "-1,-0.7", "0,0", "1.5,1.2", "0,1", "0.8,0", "0,-1"));
     }
 
     [Fact]
